@@ -10,10 +10,11 @@ namespace TMPro
         // Custom text input validation function
         public override char Validate(ref string text, ref int pos, char ch)
         {
-            // Only ASCII digits pass and move the caret one place; returning (char)0 rejects the
-            // character.
+            // Only ASCII digits pass: each goes onto the end of text and moves the caret one place;
+            // returning (char)0 rejects the character.
             if (ch >= '0' && ch <= '9')
             {
+                text += ch;
                 pos += 1;
                 return ch;
             }
