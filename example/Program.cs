@@ -47,7 +47,7 @@ static class Program
                 script.GetType().GetMethod(words[2]).Invoke(script, null);
                 return Show(words[1]);
             case "type":
-                string typed = line.Substring(line.IndexOf(words[1]) + words[1].Length + 1);
+                string typed = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries)[2];
                 GameObject field = Find(words[1]);
                 TypingField tmp = field.GetComponent<TypingField>();
                 if (tmp != null)
