@@ -133,6 +133,19 @@ public class ScriptTests
     }
 
     [Fact]
+    public void PhoneValidatorSuppliesSeparatorsMissingAfterADeletionAndStopsAtFourteen()
+    {
+        var cases = new[] { ("(555", "(555) 1", 7), ("(555)", "(555) 1", 7), ("(555) 123", "(555) 123-1", 11), ("(555) 123-4567", "(555) 123-4567", 14) };
+        foreach (var (before, after, caret) in cases)
+        {
+            string text = before;
+            int pos = 0;
+            new TMP_PhoneNumberValidator().Validate(ref text, ref pos, '1');
+            Assert.Equal((after, caret), (text, pos));
+        }
+    }
+
+    [Fact]
     public void DigitValidatorKeepsDigitsAndDropsTheRest()
     {
         Assert.Equal(("123", 3), Type(new TMP_DigitValidator(), "12a3"));
@@ -299,5 +312,13 @@ public class ScriptTests
         Assert.True(button.pic.activeSelf);
         button.Trigger();
         Assert.False(button.pic.activeSelf);
+
+        // Under a hidden parent the pic counts as hidden, so it is switched on, never off.
+        var hiddenParent = new GameObject("panel");
+        hiddenParent.SetActive(false);
+        button.pic.transform.parent = hiddenParent.transform;
+        button.pic.SetActive(true);
+        button.Trigger();
+        Assert.True(button.pic.activeSelf);
     }
 }
