@@ -21,6 +21,10 @@ public class ScriptTests
 
     static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
+    // AddComponent for a script class known only at run time.
+    static Component Add(GameObject go, Type type) =>
+        (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
+
     static GameObject WithCollider(string name, string tag)
     {
         var go = new GameObject(name) { tag = tag };
@@ -47,7 +51,7 @@ public class ScriptTests
             Component Make(bool inGamePlayScene)
             {
                 var holder = new GameObject(type.Name);
-                var script = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(holder, null);
+                Component script = Add(holder, type);
                 parts = Enumerable.Range(0, 3).Select(i => new GameObject($"part {i}")).ToArray();
                 foreach (GameObject part in parts) part.SetActive(false);
                 partsField.SetValue(script, parts);
@@ -94,8 +98,7 @@ public class ScriptTests
         Text Make(string form, string typed)
         {
             var go = new GameObject(form);
-            var script = (Component)typeof(GameObject).GetMethod("AddComponent")
-                .MakeGenericMethod(typeof(names).Assembly.GetType(form)).Invoke(go, null);
+            Component script = Add(go, typeof(names).Assembly.GetType(form));
             Text label = go.AddComponent<Text>();
             InputField input = go.AddComponent<InputField>();
             input.text = typed;
