@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows one roofbox entry at a time, stored under "SelectedroofboxID".
+/// Shows one roofbox entry at a time, stored under "SelectedvwtiresID".
 /// </summary>
 public class VWTires : MonoBehaviour
 {
@@ -14,7 +14,7 @@ public class VWTires : MonoBehaviour
     void Start()
     {
         // Reads 0 when nothing has been saved.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedroofboxID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedvwtiresID");
 
         // When false, currentroofbox keeps its Inspector value.
         if(InGamePlayScene)
@@ -60,6 +60,6 @@ public class VWTires : MonoBehaviour
 
     public void Select()
     {
-        PlayerPrefs.SetInt("SelectedroofboxID",currentroofbox);
+        PlayerPrefs.SetInt("SelectedvwtiresID",currentroofbox);
     }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows one bikes entry at a time; the choice is kept under "SelectedbikesID".
+/// Shows one bikes entry at a time; the choice is kept under "SelectedvwbikesID".
 /// </summary>
 public class VWbikes : MonoBehaviour
 {
@@ -14,7 +14,7 @@ public class VWbikes : MonoBehaviour
     void Start()
     {
         // Defaults to 0, the first entry, when nothing was saved.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedbikesID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedvwbikesID");
 
         // When false, currentbikes keeps its Inspector value and nothing is shown.
         if(InGamePlayScene)
@@ -60,6 +60,6 @@ public class VWbikes : MonoBehaviour
 
     public void Select()
     {
-        PlayerPrefs.SetInt("SelectedbikesID",currentbikes);
+        PlayerPrefs.SetInt("SelectedvwbikesID",currentbikes);
     }
 }

@@ -9,8 +9,8 @@ public class WheelRotation : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-       // Start captures the first frame's deltaTime once. For example, 0.02 gives 10 degrees per
-       // frame from then on.
+       // Start takes the first frame's deltaTime; each wheelrotate takes its own frame's, so the
+       // wheel turns 500 degrees a second of game time and stands still while time is stopped.
        speed = Time.deltaTime;
     }
 
@@ -20,6 +20,7 @@ public class WheelRotation : MonoBehaviour
      wheelrotate();
     }
     public void wheelrotate() {
+        speed = Time.deltaTime;
         // Rotation is skipped only when timeScale equals exactly 1e-06.
         if (Time.timeScale!= 1e-06f)
             transform.Rotate(speed * 500f, 0, 0);

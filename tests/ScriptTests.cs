@@ -36,12 +36,15 @@ public class ScriptTests
         Assert.True(Math.Abs(expected.x - actual.x) < 1e-3 && Math.Abs(expected.y - actual.y) < 1e-3
             && Math.Abs(expected.z - actual.z) < 1e-3, $"expected {expected}, got {actual}");
 
+    // The garage selectors: every script with Right, Left and Select.
+    static Type[] Selectors() => typeof(names).Assembly.GetTypes()
+        .Where(t => t.GetMethod("Right") != null && t.GetMethod("Left") != null && t.GetMethod("Select") != null)
+        .ToArray();
+
     [Fact]
     public void EveryGarageSelectorBrowsesWithinItsPartsAndStartShowsTheSavedOne()
     {
-        Type[] selectors = typeof(names).Assembly.GetTypes()
-            .Where(t => t.GetMethod("Right") != null && t.GetMethod("Left") != null && t.GetMethod("Select") != null)
-            .ToArray();
+        Type[] selectors = Selectors();
         Assert.Equal(43, selectors.Length);
         foreach (Type type in selectors)
         {
@@ -70,7 +73,7 @@ public class ScriptTests
                 Shown(method, shown);
             }
 
-            Component saver = Make(true);
+            Component saver = Make(false);
             current.SetValue(saver, 1);
             type.GetMethod("Select").Invoke(saver, null);
 
@@ -89,6 +92,33 @@ public class ScriptTests
             Make(false);
             Shown("Start outside the gameplay scene", "");
         }
+    }
+
+    [Fact]
+    public void EachGarageSelectorKeepsItsChoiceUnderItsOwnKey()
+    {
+        // Selector i has i + 1 parts and saves index i, so a key shared with a later selector
+        // gives the earlier one an index past its parts.
+        Type[] selectors = Selectors();
+        FieldInfo Current(int i) => selectors[i].GetFields().Single(f => f.FieldType == typeof(int));
+        Component Make(int i, bool inGamePlayScene)
+        {
+            Component script = Add(new GameObject(selectors[i].Name), selectors[i]);
+            selectors[i].GetFields().Single(f => f.FieldType == typeof(GameObject[]))
+                .SetValue(script, Enumerable.Range(0, i + 1).Select(n => new GameObject($"part {n}")).ToArray());
+            selectors[i].GetField("InGamePlayScene").SetValue(script, inGamePlayScene);
+            script.gameObject.SendMessage("Start");
+            return script;
+        }
+
+        for (int i = 0; i < selectors.Length; i++)
+        {
+            Component saver = Make(i, false);
+            Current(i).SetValue(saver, i);
+            selectors[i].GetMethod("Select").Invoke(saver, null);
+        }
+        for (int i = 0; i < selectors.Length; i++)
+            Assert.Equal($"{selectors[i].Name} {i}", $"{selectors[i].Name} {Current(i).GetValue(Make(i, true))}");
     }
 
     [Fact]
@@ -186,19 +216,25 @@ public class ScriptTests
     }
 
     [Fact]
-    public void WheelTurnsTenDegreesAFrameUnlessTimeIsAlmostStopped()
+    public void WheelTurnsFiveHundredDegreesASecondAndStandsStillWhileTimeIsStopped()
     {
         WheelRotation wheel = Add<WheelRotation>("wheel");
         Time.deltaTime = 0.02f;
         wheel.gameObject.SendMessage("Start");
-        Time.deltaTime = 0.5f;
         wheel.gameObject.SendMessage("Update");
         AssertNear(new Vector3(10, 0, 0), wheel.transform.eulerAngles);
+        Time.deltaTime = 0.04f;
         wheel.gameObject.SendMessage("Update");
-        AssertNear(new Vector3(20, 0, 0), wheel.transform.eulerAngles);
+        AssertNear(new Vector3(30, 0, 0), wheel.transform.eulerAngles);
+        // A paused game: timeScale 0 gives a deltaTime of 0.
+        Time.timeScale = 0;
+        Time.deltaTime = 0;
+        wheel.gameObject.SendMessage("Update");
+        AssertNear(new Vector3(30, 0, 0), wheel.transform.eulerAngles);
         Time.timeScale = 1e-06f;
+        Time.deltaTime = 0.5f;
         wheel.gameObject.SendMessage("Update");
-        AssertNear(new Vector3(20, 0, 0), wheel.transform.eulerAngles);
+        AssertNear(new Vector3(30, 0, 0), wheel.transform.eulerAngles);
     }
 
     [Fact]
