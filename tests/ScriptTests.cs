@@ -41,6 +41,19 @@ public class ScriptTests
         .Where(t => t.GetMethod("Right") != null && t.GetMethod("Left") != null && t.GetMethod("Select") != null)
         .ToArray();
 
+    // A selector over inactive parts, started as the scene starts it.
+    static Component Selector(Type type, GameObject[] parts, bool inGamePlayScene)
+    {
+        Component script = Add(new GameObject(type.Name), type);
+        foreach (GameObject part in parts) part.SetActive(false);
+        type.GetFields().Single(f => f.FieldType == typeof(GameObject[])).SetValue(script, parts);
+        type.GetField("InGamePlayScene").SetValue(script, inGamePlayScene);
+        script.gameObject.SendMessage("Start");
+        return script;
+    }
+
+    static GameObject[] Parts(int count) => Enumerable.Range(0, count).Select(i => new GameObject($"part {i}")).ToArray();
+
     [Fact]
     public void EveryGarageSelectorBrowsesWithinItsPartsAndStartShowsTheSavedOne()
     {
@@ -48,20 +61,9 @@ public class ScriptTests
         Assert.Equal(43, selectors.Length);
         foreach (Type type in selectors)
         {
-            FieldInfo partsField = type.GetFields().Single(f => f.FieldType == typeof(GameObject[]));
             FieldInfo current = type.GetFields().Single(f => f.FieldType == typeof(int));
             GameObject[] parts = null;
-            Component Make(bool inGamePlayScene)
-            {
-                var holder = new GameObject(type.Name);
-                Component script = Add(holder, type);
-                parts = Enumerable.Range(0, 3).Select(i => new GameObject($"part {i}")).ToArray();
-                foreach (GameObject part in parts) part.SetActive(false);
-                partsField.SetValue(script, parts);
-                type.GetField("InGamePlayScene").SetValue(script, inGamePlayScene);
-                holder.SendMessage("Start");
-                return script;
-            }
+            Component Make(bool inGamePlayScene) => Selector(type, parts = Parts(3), inGamePlayScene);
             void Shown(string step, string shown)
             {
                 string active = string.Join(",", Enumerable.Range(0, 3).Where(i => parts[i].activeSelf));
@@ -101,15 +103,7 @@ public class ScriptTests
         // gives the earlier one an index past its parts.
         Type[] selectors = Selectors();
         FieldInfo Current(int i) => selectors[i].GetFields().Single(f => f.FieldType == typeof(int));
-        Component Make(int i, bool inGamePlayScene)
-        {
-            Component script = Add(new GameObject(selectors[i].Name), selectors[i]);
-            selectors[i].GetFields().Single(f => f.FieldType == typeof(GameObject[]))
-                .SetValue(script, Enumerable.Range(0, i + 1).Select(n => new GameObject($"part {n}")).ToArray());
-            selectors[i].GetField("InGamePlayScene").SetValue(script, inGamePlayScene);
-            script.gameObject.SendMessage("Start");
-            return script;
-        }
+        Component Make(int i, bool inGamePlayScene) => Selector(selectors[i], Parts(i + 1), inGamePlayScene);
 
         for (int i = 0; i < selectors.Length; i++)
         {
