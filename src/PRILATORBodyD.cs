@@ -14,13 +14,13 @@ public class PRILATORBodyD : MonoBehaviour
     {
         // GetInt returns 0 when this key has never been saved, so the first body shows by default.
         // The key string must match the one in Select exactly.
-        int Selected1vwBod1yID = PlayerPrefs.GetInt("Sele1ctedvgwBod1yID");
+        int SelectedIndex = PlayerPrefs.GetInt("Sele1ctedvgwBod1yID");
         if (InGamePlayScene)
         {
             // Only the saved body is switched on here, so the other bodies must already be
             // inactive in the scene.
-            vwBody[Selected1vwBod1yID].SetActive(true);
-            currentvwBody = Selected1vwBod1yID;
+            vwBody[SelectedIndex].SetActive(true);
+            currentvwBody = SelectedIndex;
         }
     }
 

@@ -13,12 +13,12 @@ public class PRILATORFlags : MonoBehaviour
     {
         // With no saved value, GetInt yields 0 and the first flag appears. This key string is
         // shared with Select, so both must change together.
-        int S11electedvwflags1ID = PlayerPrefs.GetInt("S11electedvwflags1ID");
+        int SelectedIndex = PlayerPrefs.GetInt("S11electedvwflags1ID");
         if (InGamePlayScene)
         {
             // Only the saved flag is activated, so the remaining flags need to start inactive.
-            vwflags[S11electedvwflags1ID].SetActive(true);
-            currentvwflags = S11electedvwflags1ID;
+            vwflags[SelectedIndex].SetActive(true);
+            currentvwflags = SelectedIndex;
         }
     }
 

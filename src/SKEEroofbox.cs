@@ -13,12 +13,12 @@ public class SKEEroofbox : MonoBehaviour
     {
         // GetInt falls back to 0 for an unsaved key, so the first roof box shows. The index must
         // lie within roofbox, and the key matches Select.
-        int Selectedr11oofboo1xID = PlayerPrefs.GetInt("Selectedr11oofboo1xID");
+        int SelectedIndex = PlayerPrefs.GetInt("Selectedr11oofboo1xID");
         if (InGamePlayScene)
         {
             // Only this roof box is enabled, so the others must begin inactive.
-            roofbox[Selectedr11oofboo1xID].SetActive(true);
-            currentroofbox = Selectedr11oofboo1xID;
+            roofbox[SelectedIndex].SetActive(true);
+            currentroofbox = SelectedIndex;
         }
     }
 
