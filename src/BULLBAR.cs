@@ -13,14 +13,14 @@ public class BULLBAR : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below BULL.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedBULLID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedBULLID");
   
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            BULL[selectedPanelID].SetActive(true);
-            currentBULL  = selectedPanelID;
+            BULL[SelectedIndex].SetActive(true);
+            currentBULL  = SelectedIndex;
         }
 
     }

@@ -13,14 +13,14 @@ public class GLBody : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below vwBody.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedvwBod1yID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedvwBod1yID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            vwBody[selectedPanelID].SetActive(true);
-            currentvwBody = selectedPanelID;
+            vwBody[SelectedIndex].SetActive(true);
+            currentvwBody = SelectedIndex;
         }
 
     }

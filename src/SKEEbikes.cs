@@ -13,14 +13,14 @@ public class SKEEbikes : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below bikes.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("1Selectedbike1sID");
+        int SelectedIndex = PlayerPrefs.GetInt("1Selectedbike1sID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            bikes[selectedPanelID].SetActive(true);
-            currentbikes = selectedPanelID;
+            bikes[SelectedIndex].SetActive(true);
+            currentbikes = SelectedIndex;
         }
 
     }

@@ -13,13 +13,13 @@ public class backttr : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below tr.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedtrID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedtrID");
 
         // Outside the gameplay scene, nothing is shown at Start.
         if (InGamePlayScene)
         {
-            tr[selectedPanelID].SetActive(true);
-            currenttr= selectedPanelID;
+            tr[SelectedIndex].SetActive(true);
+            currenttr= SelectedIndex;
         }
 
     }

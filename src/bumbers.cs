@@ -13,14 +13,14 @@ public class bumbers : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below Bumber.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedBumberID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedBumberID");
        
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            Bumber[selectedPanelID].SetActive(true);
-            currentBumber = selectedPanelID;
+            Bumber[SelectedIndex].SetActive(true);
+            currentBumber = SelectedIndex;
         }
 
     }

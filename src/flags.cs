@@ -13,14 +13,14 @@ public class flags : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below Flag.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedFlagID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedFlagID");
       
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            Flag[selectedPanelID].SetActive(true);
-            currentFlag = selectedPanelID;
+            Flag[SelectedIndex].SetActive(true);
+            currentFlag = SelectedIndex;
         }
 
     }

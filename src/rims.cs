@@ -14,12 +14,12 @@ public class rims : MonoBehaviour
     {
 
         // GetInt returns 0 when the key is missing. The saved index must be below Rim.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedRimID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedRimID");
         // Outside the gameplay scene, nothing is shown at Start.
         if (InGamePlayScene)
         {
-            Rim[selectedPanelID].SetActive(true);
-            currentRim = selectedPanelID;
+            Rim[SelectedIndex].SetActive(true);
+            currentRim = SelectedIndex;
         }
 
     }

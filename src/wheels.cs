@@ -13,14 +13,14 @@ public class wheels : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below WHEELS.Length.
-        int selectedPanelID = PlayerPrefs.GetInt("SelectedWHEELSID");
+        int SelectedIndex = PlayerPrefs.GetInt("SelectedWHEELSID");
        
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            WHEELS[selectedPanelID].SetActive(true);
-            currentWHEELS = selectedPanelID;
+            WHEELS[SelectedIndex].SetActive(true);
+            currentWHEELS = SelectedIndex;
         }
     }
     // Update is called once per frame
