@@ -22,9 +22,8 @@ public class trigger : MonoBehaviour
         if (other.gameObject.tag =="car1")
         {
             other.gameObject.GetComponent<hoMove>().Pause();
-            WheelRotation[] components1 = other.GetComponentsInChildren<WheelRotation>();
-            foreach (WheelRotation c in components1)
-                c.enabled = false;
+            foreach (WheelRotation wheel in other.GetComponentsInChildren<WheelRotation>())
+                wheel.enabled = false;
         }
 
     }
@@ -37,9 +36,8 @@ public class trigger : MonoBehaviour
         {
             Debug.Log("exit");
             other.GetComponent<hoMove>().Resume();
-            WheelRotation[] components1 = other.GetComponentsInChildren<WheelRotation>();
-            foreach (WheelRotation c in components1)
-                c.enabled = true;
+            foreach (WheelRotation wheel in other.GetComponentsInChildren<WheelRotation>())
+                wheel.enabled = true;
         }
 
     }
