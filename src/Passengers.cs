@@ -16,11 +16,10 @@ public class Passengers : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        gameObject.transform.LookAt(des.transform.position);
-        gameObject.transform.LookAt(des.transform);
+        transform.LookAt(des.transform);
         // Time.deltaTime times 1 gives a fixed speed of 1 unit per second, whatever the frame
         // rate.
-        transform.position = Vector3.MoveTowards(gameObject.transform.position, des.transform.position, Time.deltaTime * 1);
+        transform.position = Vector3.MoveTowards(transform.position, des.transform.position, Time.deltaTime * 1);
     }
 
 }
