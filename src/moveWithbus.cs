@@ -16,8 +16,8 @@ public class moveWithbus : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        transform.position = new Vector3(bus.position.x, transform.position.y, bus.transform.position.z);
+        transform.position = new Vector3(bus.position.x, transform.position.y, bus.position.z);
        // Only the y angle is copied. Pitch and roll come from this object each frame.
-       transform.eulerAngles = new Vector3(transform.eulerAngles.x, bus.transform.eulerAngles.y, transform.eulerAngles.z);
+       transform.eulerAngles = new Vector3(transform.eulerAngles.x, bus.eulerAngles.y, transform.eulerAngles.z);
     }
 }
