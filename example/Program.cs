@@ -162,7 +162,6 @@ static class Program
         shop.carModels = new[] { bus };
         shop.cars = new[] { new CarBlueprint() };
 
-        Time.deltaTime = Step;
         Send("Start");
     }
 

@@ -9,9 +9,6 @@ public class WheelRotation : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-       // Start takes the first frame's deltaTime; each wheelrotate takes its own frame's, so the
-       // wheel turns 500 degrees a second of game time and stands still while time is stopped.
-       speed = Time.deltaTime;
     }
 
     // Update is called once per frame
@@ -20,6 +17,8 @@ public class WheelRotation : MonoBehaviour
      wheelrotate();
     }
     public void wheelrotate() {
+        // Each frame's own deltaTime, so the wheel turns 500 degrees a second of game time and
+        // stands still while time is stopped.
         speed = Time.deltaTime;
         // Rotation is skipped only when timeScale equals exactly 1e-06.
         if (Time.timeScale!= 1e-06f)
