@@ -13,14 +13,14 @@ public class BULLBAR : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below BULL.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedBULLID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedBULLID");
   
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            BULL[SelectedIndex].SetActive(true);
-            currentBULL  = SelectedIndex;
+            BULL[selectedIndex].SetActive(true);
+            currentBULL  = selectedIndex;
         }
 
     }

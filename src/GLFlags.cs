@@ -13,14 +13,14 @@ public class GLFlags : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below vwflags.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedvwflags1ID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedvwflags1ID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            vwflags[SelectedIndex].SetActive(true);
-            currentvwflags = SelectedIndex;
+            vwflags[selectedIndex].SetActive(true);
+            currentvwflags = selectedIndex;
         }
 
     }

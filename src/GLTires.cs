@@ -13,14 +13,14 @@ public class GLTires : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below roofbox.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedroofbox12ID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedroofbox12ID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
 
     }

@@ -13,14 +13,14 @@ public class GLbikes : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below bikes.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedbike1sID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedbike1sID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            bikes[SelectedIndex].SetActive(true);
-            currentbikes = SelectedIndex;
+            bikes[selectedIndex].SetActive(true);
+            currentbikes = selectedIndex;
         }
 
     }

@@ -13,14 +13,14 @@ public class GLbullbar : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below vwbull.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedvwbul1lID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedvwbul1lID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            vwbull[SelectedIndex].SetActive(true);
-            currentvwbull = SelectedIndex;
+            vwbull[selectedIndex].SetActive(true);
+            currentvwbull = selectedIndex;
         }
 
     }

@@ -13,14 +13,14 @@ public class GLrims : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below roofboxs.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedroofboxs1ID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedroofboxs1ID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            roofboxs[SelectedIndex].SetActive(true);
-            currentroofboxs = SelectedIndex;
+            roofboxs[selectedIndex].SetActive(true);
+            currentroofboxs = selectedIndex;
         }
 
     }

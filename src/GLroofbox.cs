@@ -13,15 +13,15 @@ public class GLroofbox : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below roofbox.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedroofboo1xID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedroofboo1xID");
 
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
 
     }

@@ -13,13 +13,13 @@ public class GLshevel : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below shevel.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedshevel1ID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedshevel1ID");
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            shevel[SelectedIndex].SetActive(true);
-            currentshevel= SelectedIndex;
+            shevel[selectedIndex].SetActive(true);
+            currentshevel= selectedIndex;
         }
 
     }

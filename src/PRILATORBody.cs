@@ -13,14 +13,14 @@ public class PRILATORBody : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below vwBody.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("Sele1ctedvwBod1yID");
+        int selectedIndex = PlayerPrefs.GetInt("Sele1ctedvwBod1yID");
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            vwBody[SelectedIndex].SetActive(true);
-            currentvwBody = SelectedIndex;
+            vwBody[selectedIndex].SetActive(true);
+            currentvwBody = selectedIndex;
         }
 
     }

@@ -14,13 +14,13 @@ public class PRILATORBodyD : MonoBehaviour
     {
         // GetInt returns 0 when this key has never been saved, so the first body shows by default.
         // The key string must match the one in Select exactly.
-        int SelectedIndex = PlayerPrefs.GetInt("Sele1ctedvgwBod1yID");
+        int selectedIndex = PlayerPrefs.GetInt("Sele1ctedvgwBod1yID");
         if (InGamePlayScene)
         {
             // Only the saved body is switched on here, so the other bodies must already be
             // inactive in the scene.
-            vwBody[SelectedIndex].SetActive(true);
-            currentvwBody = SelectedIndex;
+            vwBody[selectedIndex].SetActive(true);
+            currentvwBody = selectedIndex;
         }
     }
 

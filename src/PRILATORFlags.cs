@@ -13,12 +13,12 @@ public class PRILATORFlags : MonoBehaviour
     {
         // With no saved value, GetInt yields 0 and the first flag appears. This key string is
         // shared with Select, so both must change together.
-        int SelectedIndex = PlayerPrefs.GetInt("S11electedvwflags1ID");
+        int selectedIndex = PlayerPrefs.GetInt("S11electedvwflags1ID");
         if (InGamePlayScene)
         {
             // Only the saved flag is activated, so the remaining flags need to start inactive.
-            vwflags[SelectedIndex].SetActive(true);
-            currentvwflags = SelectedIndex;
+            vwflags[selectedIndex].SetActive(true);
+            currentvwflags = selectedIndex;
         }
     }
 

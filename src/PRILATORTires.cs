@@ -13,12 +13,12 @@ public class PRILATORTires : MonoBehaviour
     {
         // A key that was never set reads as 0, showing the first entry. Select writes the same
         // key, and the stored value must be a valid roofbox index.
-        int SelectedIndex = PlayerPrefs.GetInt("Selected6roofbox12ID");
+        int selectedIndex = PlayerPrefs.GetInt("Selected6roofbox12ID");
         if (InGamePlayScene)
         {
             // Only this entry is enabled, so the other entries must already be inactive.
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
     }
 

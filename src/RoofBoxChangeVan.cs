@@ -14,15 +14,15 @@ public class RoofBoxChangeVan : MonoBehaviour
     {
         // GetInt returns 0 when the key is missing. The saved index must be below
         // roofboxes.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedroofboxesID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedroofboxesID");
       
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            roofboxes[SelectedIndex].SetActive(true);
-            currentroofboxes= SelectedIndex;
+            roofboxes[selectedIndex].SetActive(true);
+            currentroofboxes= selectedIndex;
         }
 
     }

@@ -13,12 +13,12 @@ public class SKEESUS : MonoBehaviour
     {
         // An unsaved key gives 0, so the first entry in roofbox is shown. This key must stay
         // identical to the one in Select for the choice to survive scenes.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectSKEEedroofbox11ID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectSKEEedroofbox11ID");
         if (InGamePlayScene)
         {
             // Other entries are left as placed in the scene, so they must start disabled.
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
     }
 

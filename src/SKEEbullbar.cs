@@ -13,12 +13,12 @@ public class SKEEbullbar : MonoBehaviour
     {
         // An unsaved key reads as 0, so the first bull bar is shown. Select writes this same key,
         // and the stored value must be a valid index into vwbull.
-        int SelectedIndex = PlayerPrefs.GetInt("Selected1vwbul1lID");
+        int selectedIndex = PlayerPrefs.GetInt("Selected1vwbul1lID");
         if (InGamePlayScene)
         {
             // The other bull bars are not deactivated here and keep their scene state.
-            vwbull[SelectedIndex].SetActive(true);
-            currentvwbull = SelectedIndex;
+            vwbull[selectedIndex].SetActive(true);
+            currentvwbull = selectedIndex;
         }
     }
 

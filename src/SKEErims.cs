@@ -13,12 +13,12 @@ public class SKEErims : MonoBehaviour
     {
         // A missing key reads as 0, selecting the first entry. Select saves to this same key, so
         // renaming one breaks the restore.
-        int SelectedIndex = PlayerPrefs.GetInt("Selec2tedroofboxs1ID");
+        int selectedIndex = PlayerPrefs.GetInt("Selec2tedroofboxs1ID");
         if (InGamePlayScene)
         {
             // The remaining entries are not hidden here, so they must start disabled in the scene.
-            roofboxs[SelectedIndex].SetActive(true);
-            currentroofboxs = SelectedIndex;
+            roofboxs[selectedIndex].SetActive(true);
+            currentroofboxs = selectedIndex;
         }
     }
 

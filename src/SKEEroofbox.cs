@@ -13,12 +13,12 @@ public class SKEEroofbox : MonoBehaviour
     {
         // GetInt falls back to 0 for an unsaved key, so the first roof box shows. The index must
         // lie within roofbox, and the key matches Select.
-        int SelectedIndex = PlayerPrefs.GetInt("Selectedr11oofboo1xID");
+        int selectedIndex = PlayerPrefs.GetInt("Selectedr11oofboo1xID");
         if (InGamePlayScene)
         {
             // Only this roof box is enabled, so the others must begin inactive.
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
     }
 

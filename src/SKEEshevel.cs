@@ -13,12 +13,12 @@ public class SKEEshevel : MonoBehaviour
     {
         // When nothing is saved, 0 is returned and the first shevel shows. Select stores under
         // this same key, and the value must index into shevel.
-        int SelectedIndex = PlayerPrefs.GetInt("Sel4ectedshevel1ID");
+        int selectedIndex = PlayerPrefs.GetInt("Sel4ectedshevel1ID");
         if (InGamePlayScene)
         {
             // The other entries keep their scene state, so they should start inactive.
-            shevel[SelectedIndex].SetActive(true);
-            currentshevel = SelectedIndex;
+            shevel[selectedIndex].SetActive(true);
+            currentshevel = selectedIndex;
         }
     }
 

@@ -14,13 +14,13 @@ public class VWBody : MonoBehaviour
     void Start()
     {
          // A saved index must be less than vwBody.Length.
-         int SelectedIndex = PlayerPrefs.GetInt("SelectedvwBodyID");
+         int selectedIndex = PlayerPrefs.GetInt("SelectedvwBodyID");
 
         if(InGamePlayScene)
         {
             // Only this entry is activated, so the rest must begin inactive.
-            vwBody[SelectedIndex].SetActive(true);
-            currentvwBody = SelectedIndex;
+            vwBody[selectedIndex].SetActive(true);
+            currentvwBody = selectedIndex;
         }
     }
 

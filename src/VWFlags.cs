@@ -14,13 +14,13 @@ public class VWFlags : MonoBehaviour
     void Start()
     {
          // Must be below vwflags.Length; an unsaved key gives 0.
-         int SelectedIndex = PlayerPrefs.GetInt("SelectedvwflagsID");
+         int selectedIndex = PlayerPrefs.GetInt("SelectedvwflagsID");
 
         if(InGamePlayScene)
         {
             // Others stay as set in the scene, so they must start inactive.
-            vwflags[SelectedIndex].SetActive(true);
-            currentvwflags = SelectedIndex;
+            vwflags[selectedIndex].SetActive(true);
+            currentvwflags = selectedIndex;
         }
     }
 

@@ -14,13 +14,13 @@ public class VWSUS : MonoBehaviour
     void Start()
     {
         // An unsaved key gives 0, the first entry.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedroofboxID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedroofboxID");
 
         if(InGamePlayScene)
         {
             // Other entries must already be inactive in the scene.
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
     }
 

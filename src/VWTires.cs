@@ -14,13 +14,13 @@ public class VWTires : MonoBehaviour
     void Start()
     {
         // Reads 0 when nothing has been saved.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedvwtiresID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedvwtiresID");
 
         // When false, currentroofbox keeps its Inspector value.
         if(InGamePlayScene)
         {
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
     }
 

@@ -14,13 +14,13 @@ public class VWbikes : MonoBehaviour
     void Start()
     {
         // Defaults to 0, the first entry, when nothing was saved.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedvwbikesID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedvwbikesID");
 
         // When false, currentbikes keeps its Inspector value and nothing is shown.
         if(InGamePlayScene)
         {
-            bikes[SelectedIndex].SetActive(true);
-            currentbikes = SelectedIndex;
+            bikes[selectedIndex].SetActive(true);
+            currentbikes = selectedIndex;
         }
     }
 

@@ -14,12 +14,12 @@ public class VWbullbar : MonoBehaviour
     void Start()
     {
         // Reads 0 when no choice has been saved yet.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedvwbullID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedvwbullID");
 
         if(InGamePlayScene)
         {
-            vwbull[SelectedIndex].SetActive(true);
-            currentvwbull = SelectedIndex;
+            vwbull[selectedIndex].SetActive(true);
+            currentvwbull = selectedIndex;
         }
     }
 

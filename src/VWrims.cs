@@ -14,13 +14,13 @@ public class VWrims : MonoBehaviour
     void Start()
     {
         // Falls back to 0 when the key is missing.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedroofboxsID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedroofboxsID");
 
         // When false, currentroofboxs keeps its Inspector value.
         if(InGamePlayScene)
         {
-            roofboxs[SelectedIndex].SetActive(true);
-            currentroofboxs = SelectedIndex;
+            roofboxs[selectedIndex].SetActive(true);
+            currentroofboxs = selectedIndex;
         }
     }
 

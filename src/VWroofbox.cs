@@ -14,13 +14,13 @@ public class VWroofbox : MonoBehaviour
     void Start()
     {
         // Reads 0 when unsaved; a saved index must fit the array.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedroofbooxID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedroofbooxID");
 
         if(InGamePlayScene)
         {
             // Only the saved entry is switched on; the rest must start inactive.
-            roofbox[SelectedIndex].SetActive(true);
-            currentroofbox = SelectedIndex;
+            roofbox[selectedIndex].SetActive(true);
+            currentroofbox = selectedIndex;
         }
     }
 

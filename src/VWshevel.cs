@@ -10,12 +10,12 @@ public class VWshevel : MonoBehaviour
 
     void Start()
     {
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedshevelID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedshevelID");
 
         if(InGamePlayScene)
         {
-            shevel[SelectedIndex].SetActive(true);
-            currentshevel = SelectedIndex;
+            shevel[selectedIndex].SetActive(true);
+            currentshevel = selectedIndex;
         }
     }
 

@@ -14,13 +14,13 @@ public class WheelsChangeVan : MonoBehaviour
     void Start()
     {
         // A saved index must be below wheels.Length; unsaved gives 0.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedwheelsID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedwheelsID");
 
         if(InGamePlayScene)
         {
             // Only the saved entry is activated, so the rest must start inactive.
-            wheels[SelectedIndex].SetActive(true);
-            currentwheels = SelectedIndex;
+            wheels[selectedIndex].SetActive(true);
+            currentwheels = selectedIndex;
         }
     }
 

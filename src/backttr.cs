@@ -13,13 +13,13 @@ public class backttr : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below tr.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedtrID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedtrID");
 
         // Outside the gameplay scene, nothing is shown at Start.
         if (InGamePlayScene)
         {
-            tr[SelectedIndex].SetActive(true);
-            currenttr= SelectedIndex;
+            tr[selectedIndex].SetActive(true);
+            currenttr= selectedIndex;
         }
 
     }

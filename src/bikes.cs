@@ -13,12 +13,12 @@ public class bikes : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below bike.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedbikesID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedbikesID");
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            bike[SelectedIndex].SetActive(true);
-            currentbikes = SelectedIndex;
+            bike[selectedIndex].SetActive(true);
+            currentbikes = selectedIndex;
         }
     }
     // Update is called once per frame

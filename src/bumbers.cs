@@ -13,14 +13,14 @@ public class bumbers : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below Bumber.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedBumberID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedBumberID");
        
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            Bumber[SelectedIndex].SetActive(true);
-            currentBumber = SelectedIndex;
+            Bumber[selectedIndex].SetActive(true);
+            currentBumber = selectedIndex;
         }
 
     }

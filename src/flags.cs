@@ -13,14 +13,14 @@ public class flags : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below Flag.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedFlagID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedFlagID");
       
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            Flag[SelectedIndex].SetActive(true);
-            currentFlag = SelectedIndex;
+            Flag[selectedIndex].SetActive(true);
+            currentFlag = selectedIndex;
         }
 
     }

@@ -13,13 +13,13 @@ public class plates : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below NoPlate.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedNoPlateID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedNoPlateID");
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            NoPlate[SelectedIndex].SetActive(true);
-            currentNoPlate = SelectedIndex;
+            NoPlate[selectedIndex].SetActive(true);
+            currentNoPlate = selectedIndex;
         }
     }
 

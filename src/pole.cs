@@ -13,12 +13,12 @@ public class pole : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below Pole.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedPoleID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedPoleID");
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            Pole[SelectedIndex].SetActive(true);
-            currentPole = SelectedIndex;
+            Pole[selectedIndex].SetActive(true);
+            currentPole = selectedIndex;
         }
     }
 

@@ -14,12 +14,12 @@ public class rims : MonoBehaviour
     {
 
         // GetInt returns 0 when the key is missing. The saved index must be below Rim.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedRimID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedRimID");
         // Outside the gameplay scene, nothing is shown at Start.
         if (InGamePlayScene)
         {
-            Rim[SelectedIndex].SetActive(true);
-            currentRim = SelectedIndex;
+            Rim[selectedIndex].SetActive(true);
+            currentRim = selectedIndex;
         }
 
     }

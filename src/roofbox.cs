@@ -13,15 +13,15 @@ public class roofbox : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below Roofbox.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedRoofboxID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedRoofboxID");
       
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            Roofbox[SelectedIndex].SetActive(true);
-            currentRoofbox = SelectedIndex;
+            Roofbox[selectedIndex].SetActive(true);
+            currentRoofbox = selectedIndex;
         }
 
     }

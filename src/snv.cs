@@ -13,14 +13,14 @@ public class snv : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below SNV.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedSNVID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedSNVID");
        
 
         // Outside the gameplay scene, nothing is shown at Start.
         if (InGamePlayScene)
         {
-            SNV[SelectedIndex].SetActive(true);
-            currentSNV = SelectedIndex;
+            SNV[selectedIndex].SetActive(true);
+            currentSNV = selectedIndex;
         }
     }
 

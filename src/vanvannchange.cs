@@ -14,13 +14,13 @@ public class vanvannchange : MonoBehaviour
     void Start()
     {
         // Reads 0 when unsaved; a saved index must stay below vann.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedvannID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedvannID");
 
         if(InGamePlayScene)
         {
             // Other entries are not switched off here, so they must start inactive.
-            vann[SelectedIndex].SetActive(true);
-            currentvann = SelectedIndex;
+            vann[selectedIndex].SetActive(true);
+            currentvann = selectedIndex;
         }
     }
 

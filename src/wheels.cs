@@ -13,14 +13,14 @@ public class wheels : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below WHEELS.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedWHEELSID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedWHEELSID");
        
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set.
         if (InGamePlayScene)
         {
-            WHEELS[SelectedIndex].SetActive(true);
-            currentWHEELS = SelectedIndex;
+            WHEELS[selectedIndex].SetActive(true);
+            currentWHEELS = selectedIndex;
         }
     }
     // Update is called once per frame

@@ -13,15 +13,15 @@ public class windows : MonoBehaviour
     void Start()
     {
         // GetInt returns 0 when the key is missing. The saved index must be below WINDOWS.Length.
-        int SelectedIndex = PlayerPrefs.GetInt("SelectedWINDOWSID");
+        int selectedIndex = PlayerPrefs.GetInt("SelectedWINDOWSID");
        
 
         // Outside the gameplay scene, nothing is shown at Start and the index stays as set in the
         // inspector.
         if (InGamePlayScene)
         {
-            WINDOWS[SelectedIndex].SetActive(true);
-            currentWINDOWS = SelectedIndex;
+            WINDOWS[selectedIndex].SetActive(true);
+            currentWINDOWS = selectedIndex;
         }
     }
 
